@@ -1,0 +1,27 @@
+using CaliburnFirst.Common;
+using Windows.ApplicationModel.Activation;
+
+namespace CaliburnFirst.ViewModels
+{
+    public class BasicPageViewModel : MainPageViewModel
+    {
+        private FileActivatedEventArgs _args;
+
+        public BasicPageViewModel(FileActivatedEventArgs args)
+        {
+            _args = args;
+        }
+
+        protected override void OnInitialize()
+        {
+            base.OnInitialize();
+            // Without file activation the runtime text stays; otherwise only the first file's name
+            // shows.
+            if (_args != null)
+            {
+                MyText = _args.Files[0].Name;
+            }
+
+        }
+    }
+}

@@ -1,0 +1,37 @@
+namespace CaliburnFirst.ViewModels
+{
+    public class Liste : Caliburn.Micro.PropertyChangedBase
+    {
+        private string _name;
+        private string _Detail;
+
+        public string Name
+        {
+            get { return _name; }
+            set
+            {
+                // Equal strings, or null to null, raise no change notification.
+                if (_name == value)
+                {
+                    return;
+                }
+
+                _name = value;
+                // This name must match the property exactly, or bound views miss the update.
+                NotifyOfPropertyChange("Name");
+            }
+        }
+
+        public string Detail
+        {
+            get { return _Detail; }
+            set
+            {
+                if (_Detail == value)
+                { return; }
+                _Detail = value;
+                NotifyOfPropertyChange("Detail");
+            }
+        }
+    }
+}
