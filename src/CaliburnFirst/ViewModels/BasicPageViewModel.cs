@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using CaliburnFirst.Common;
 using Windows.ApplicationModel.Activation;
 
@@ -12,9 +14,9 @@ namespace CaliburnFirst.ViewModels
             _args = args;
         }
 
-        protected override void OnInitialize()
+        protected override async Task OnInitializedAsync(CancellationToken cancellationToken)
         {
-            base.OnInitialize();
+            await base.OnInitializedAsync(cancellationToken);
             // Without file activation the runtime text stays; otherwise only the first file's name
             // shows.
             if (_args != null)

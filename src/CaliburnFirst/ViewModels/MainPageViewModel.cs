@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using Caliburn.Micro;
 
 namespace CaliburnFirst.ViewModels
@@ -48,9 +50,9 @@ namespace CaliburnFirst.ViewModels
         }
 
 
-        protected override void OnInitialize()
+        protected override async Task OnInitializedAsync(CancellationToken cancellationToken)
         {
-            base.OnInitialize();
+            await base.OnInitializedAsync(cancellationToken);
             // Each initialization shows the content again, even if it was toggled off before.
             IsVisible = true;
         }
