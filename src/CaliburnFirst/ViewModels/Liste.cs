@@ -3,7 +3,7 @@ namespace CaliburnFirst.ViewModels
     public class Liste : Caliburn.Micro.PropertyChangedBase
     {
         private string _name;
-        private string _Detail;
+        private string _detail;
 
         public string Name
         {
@@ -24,12 +24,12 @@ namespace CaliburnFirst.ViewModels
 
         public string Detail
         {
-            get { return _Detail; }
+            get { return _detail; }
             set
             {
-                if (_Detail == value)
+                if (_detail == value)
                 { return; }
-                _Detail = value;
+                _detail = value;
                 NotifyOfPropertyChange("Detail");
             }
         }

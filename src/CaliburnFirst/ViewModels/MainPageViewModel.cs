@@ -10,7 +10,7 @@ namespace CaliburnFirst.ViewModels
     /// </summary>
     public class MainPageViewModel : Screen
     {
-        private bool _IsVisible;
+        private bool _isVisible;
         private string _myText;
         private BindableCollection<Liste> _lvListe;
         protected readonly global::Caliburn.Micro.Logging.ILogExtended Log = LogManager.GetLog(typeof (MainPageViewModel)) as global::Caliburn.Micro.Logging.ILogExtended;
@@ -60,12 +60,12 @@ namespace CaliburnFirst.ViewModels
 
         public bool IsVisible
         {
-            get { return _IsVisible; }
+            get { return _isVisible; }
             set
             {
                 // Equal values return early, so no change notification is raised.
-                if (_IsVisible == value) return;
-                _IsVisible = value;
+                if (_isVisible == value) return;
+                _isVisible = value;
                 NotifyOfPropertyChange();
             }
         }
