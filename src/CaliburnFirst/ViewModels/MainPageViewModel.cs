@@ -1,6 +1,7 @@
 using System.Threading;
 using System.Threading.Tasks;
 using Caliburn.Micro;
+using Caliburn.Micro.Logging;
 
 namespace CaliburnFirst.ViewModels
 {
@@ -13,7 +14,7 @@ namespace CaliburnFirst.ViewModels
         private bool _isVisible;
         private string _myText;
         private BindableCollection<Liste> _lvListe;
-        protected readonly global::Caliburn.Micro.Logging.ILogExtended Log = LogManager.GetLog(typeof (MainPageViewModel)) as global::Caliburn.Micro.Logging.ILogExtended;
+        protected readonly ILogExtended Log = LogManager.GetLog(typeof(MainPageViewModel)) as ILogExtended;
         private bool _canBtnToggle = true;
 
         public MainPageViewModel()
