@@ -98,7 +98,7 @@ namespace CaliburnFirst.ViewModels
 
         public void BtnToggle()
         {
-            IsVisible = IsVisible ? false : true;
+            IsVisible = !IsVisible;
         }
 
         public BindableCollection<Liste> LvListe
